@@ -1,0 +1,3 @@
+public enum EmptyLineBehavior {
+    NoColumns, EmptyColumn, Ignore, EndOfFile
+}
