@@ -57,7 +57,7 @@ namespace Reader {
             string type = line.Substring(9, 4);
             line = line.Substring(14);
             string album = getAlbum(line);
-            line = line.Substring(0, line.Length - album.Length);
+            line = line.Substring(0, line.Length - album.Length).TrimEnd();
             string artist = ""; 
             string title = "";
             if (type.Equals("AUFI"))
