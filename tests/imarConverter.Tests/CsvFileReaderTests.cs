@@ -8,13 +8,12 @@ namespace imarConverter.Tests
 {
     public class CsvFileReaderTests
     {
-        private static List<List<string>> ReadAll(string path, EmptyLineBehavior behavior, char delimiter)
+        private static List<List<string>> ReadAll(string path, EmptyLineBehavior behavior)
         {
             List<List<string>> rows = new List<List<string>>();
             List<string> row = new List<string>();
             using (CsvFileReader reader = new CsvFileReader(path, behavior))
             {
-                reader.Delimiter = delimiter;
                 while (reader.ReadRow(row))
                     rows.Add(new List<string>(row));
             }
@@ -26,7 +25,7 @@ namespace imarConverter.Tests
         {
             string path = ReaderTests.Write("a,\"b,c\",\"say \"\"hi\"\"\",\"two\nlines\",\n\"\",x\n");
 
-            List<List<string>> rows = ReadAll(path, EmptyLineBehavior.NoColumns, ',');
+            List<List<string>> rows = ReadAll(path, EmptyLineBehavior.NoColumns);
 
             Assert.Equal(2, rows.Count);
             Assert.Equal(new[] { "a", "b,c", "say \"hi\"", "two\nlines", "" }, rows[0]);
@@ -43,7 +42,7 @@ namespace imarConverter.Tests
             string path = ReaderTests.Write("a\n\nb\n");
 
             List<string> seen = new List<string>();
-            foreach (List<string> row in ReadAll(path, behavior, ','))
+            foreach (List<string> row in ReadAll(path, behavior))
                 seen.Add(row.Count == 0 ? "-" : string.Join(",", row));
             Assert.Equal(expected, string.Join("|", seen));
         }
@@ -56,7 +55,7 @@ namespace imarConverter.Tests
             Assert.Equal(report, new StandardReader(path, ReaderBase.__TYPE_RKERESKEDELMI__).ToString());
 
             File.WriteAllText(path, "Őszi,Ű\n", new UTF8Encoding(true));
-            Assert.Equal(new[] { "Őszi", "Ű" }, ReadAll(path, EmptyLineBehavior.NoColumns, ',')[0]);
+            Assert.Equal(new[] { "Őszi", "Ű" }, ReadAll(path, EmptyLineBehavior.NoColumns)[0]);
         }
     }
 }
