@@ -85,6 +85,8 @@ namespace MainForm
                     FileType = 2;
                 else if (rStandard.Checked)
                     FileType = 3;
+                else
+                    FileType = 0;
                 switch (FileType)
                 {
                     case 1:
@@ -125,10 +127,16 @@ namespace MainForm
             }
             if (resultRaw != "")
             {
-                    StreamWriter sw = new StreamWriter(tOutput.Text, false, Encoding.GetEncoding("iso-8859-2"));
-                    sw.Write(resultRaw);
-                    sw.Close();
+                try
+                {
+                    using (StreamWriter sw = new StreamWriter(tOutput.Text, false, Encoding.GetEncoding("iso-8859-2")))
+                        sw.Write(resultRaw);
                     MessageBox.Show("Konvertálás kész.\n\nAz adástükör hiányzó részeit kérem, töltse ki egy táblázatkezelő programmal!");
+                }
+                catch
+                {
+                    MessageBox.Show("Nem sikerült menteni a kimeneti fájlt (" + tOutput.Text + ").");
+                }
             }
             bConvert.Enabled = true;
             bConvert.Text = "Konvertálás";

@@ -13,8 +13,10 @@ namespace Reader {
             matrix = new List<List<string>>();
             List<string> row = new List<string>();
            
-                using (CsvFileReader reader = new CsvFileReader(path, EmptyLineBehavior.NoColumns))
+                using (CsvFileReader reader = new CsvFileReader(path, EmptyLineBehavior.Ignore))
                 {
+                    // A line is one field: a comma or quote in a title is no delimiter.
+                    reader.Delimiter = '\n';
                     while (reader.ReadRow(row))
                     {
                         List<string> tmp = new List<string>();
@@ -64,7 +66,7 @@ namespace Reader {
                 title = line;
             else if (System.Text.RegularExpressions.Regex.IsMatch(line, @" - "))
             {
-                string[] parts = System.Text.RegularExpressions.Regex.Split(line, " - ");
+                string[] parts = new System.Text.RegularExpressions.Regex(" - ").Split(line, 2);
                 artist = parts[0];
                 title = parts[1];
             }

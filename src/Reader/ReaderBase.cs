@@ -188,7 +188,7 @@ namespace Reader
 
             List<string> line = new List<string>();
             long absSeconds = getSeconds(absTime);
-            using (CsvFileReader reader = new CsvFileReader(path, EmptyLineBehavior.NoColumns))
+            using (CsvFileReader reader = new CsvFileReader(path, EmptyLineBehavior.Ignore))
             {
                 // Starts at -1 so the header row gets index 0 and is skipped; columns are split on
                 // semicolons, not the default comma.

@@ -23,11 +23,11 @@ namespace Reader {
             List<string> row = new List<string>();
             
                 int rowCount = -1;
-                using (CsvFileReader reader = new CsvFileReader(path, EmptyLineBehavior.NoColumns))
+                using (CsvFileReader reader = new CsvFileReader(path, EmptyLineBehavior.Ignore))
                 {
                     while (reader.ReadRow(row))
                     {
-                        if (!row[0].Substring(0, 1).Equals("#") || row[0].ToUpper().Equals("# NO"))
+                        if (!row[0].StartsWith("#") || row[0].ToUpper().Equals("# NO"))
                         {
                             rowCount++;
                             if (rowCount.Equals(0))
@@ -35,9 +35,9 @@ namespace Reader {
                             else
                             {
                                 List<string> tmp = new List<string>();
-                                try { tmp.Add(getDateTime(row[colDate], "yyyy-MM-dd")); } catch { MessageBox.Show("Nem tudom átkonvertálni a dátumot a " + rowCount + ". sorban"); matrix.Clear(); return; }
-                                try { tmp.Add(getDateTime(row[colDate], "HH:mm:ss")); } catch { MessageBox.Show("Nem tudom átkonvertálni a kezdési időpontot a " + rowCount + ". sorban"); matrix.Clear(); return;}
-                                try { tmp.Add(colDuration > -1 ? getStopTime(row[colDate], row[colDuration]) : ""); } catch { MessageBox.Show("Nem tudom átkonvertálni a vége időpontot a " + rowCount + ". sorban"); matrix.Clear(); return;}
+                                try { tmp.Add(getDateTime(row[colDate], "yyyy-MM-dd")); } catch { MessageBox.Show("Nem tudom átkonvertálni a dátumot a " + rowCount + ". sorban"); matrix.Clear(); throw; }
+                                try { tmp.Add(getDateTime(row[colDate], "HH:mm:ss")); } catch { MessageBox.Show("Nem tudom átkonvertálni a kezdési időpontot a " + rowCount + ". sorban"); matrix.Clear(); throw;}
+                                try { tmp.Add(colDuration > -1 ? getStopTime(row[colDate], row[colDuration]) : ""); } catch { MessageBox.Show("Nem tudom átkonvertálni a vége időpontot a " + rowCount + ". sorban"); matrix.Clear(); throw;}
                                 tmp.Add(row[colTitle]);
                                 if (colType > -1)
                                 {
@@ -98,6 +98,9 @@ namespace Reader {
                         break;
                     case "ARTIST":
                         colArtist = i;
+                        break;
+                    case "COMPOSER":
+                        colComposer = i;
                         break;
                     case "TITLE":
                         colTitle = i;

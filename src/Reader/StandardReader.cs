@@ -11,7 +11,7 @@ namespace Reader {
             List<string> row = new List<string>();
 
             int rowCount = -1;
-            using (CsvFileReader reader = new CsvFileReader(path, EmptyLineBehavior.NoColumns))
+            using (CsvFileReader reader = new CsvFileReader(path, EmptyLineBehavior.Ignore))
             {
                 reader.Delimiter = ';';
                 while (reader.ReadRow(row))

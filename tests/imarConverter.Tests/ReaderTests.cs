@@ -25,13 +25,13 @@ namespace imarConverter.Tests
         [Fact]
         public void SamExport_GivesSortedCommercialReport()
         {
-            string sam = Write("# SAM export\n# No,Date Played,Artist,Title,Album,Year,Duration,Type\n"
-                + "2,2024-03-01 10:05:00,\"Kovács, Ödön\",Szép nap,Album,1999,1:00:05,S\n"
-                + "1,2024-03-01 10:00:00,Zorán,Kéz a kézben,Album,1985,3:30,J\n");
+            string sam = Write("# SAM export\n# No,Date Played,Artist,Composer,Title,Album,Year,Duration,Type\n"
+                + "2,2024-03-01 10:05:00,\"Kovács, Ödön\",,Szép nap,Album,1999,1:00:05,S\n\n"
+                + ",2024-03-01 10:00:00,Zorán,Presser Gábor,Kéz a kézben,Album,1985,3:30,J\n\n");
             SAMReader reader = new SAMReader(sam, ReaderBase.__TYPE_RKERESKEDELMI__);
 
             Assert.Equal(Kereskedelmi
-                + "2024-03-01;10:00:00;10:03:30;Kéz a kézben;S;;;;Zorán;;1985;;;\n"
+                + "2024-03-01;10:00:00;10:03:30;Kéz a kézben;S;;;;Zorán;Presser Gábor;1985;;;\n"
                 + "2024-03-01;10:05:00;11:05:05;Szép nap;Z;;;;Kovács, Ödön;;1999;;;\n", reader.ToString());
         }
 
@@ -55,7 +55,7 @@ namespace imarConverter.Tests
         [Fact]
         public void JazlerExport_GivesReportOnTheTypedDate()
         {
-            string jazler = Write("10:15:00 SONG Előadó - Dal (3:45)\n"
+            string jazler = Write("10:15:00 SONG Kovács, Ödön - \"Dal\" - Remix (3:45)\n\n"
                 + "10:05:00 SPOT Hírek (2:00)\n"
                 + "10:00:00 JING Station ID (0:10)\n");
             JazzlerReader reader = new JazzlerReader(jazler, "2024-03-01", ReaderBase.__TYPE_RKERESKEDELMI__);
@@ -63,7 +63,7 @@ namespace imarConverter.Tests
             Assert.Equal(Kereskedelmi
                 + "2024-03-01;10:00:00;;Station ID;S;;;;;;;;;\n"
                 + "2024-03-01;10:05:00;;Hírek;M;;;;;;;;;\n"
-                + "2024-03-01;10:15:00;;Dal;Z;;;;Előadó;;;;;\n", reader.ToString());
+                + "2024-03-01;10:15:00;;\"Dal\" - Remix;Z;;;;Kovács, Ödön;;;;;\n", reader.ToString());
         }
 
         [Fact]
@@ -71,7 +71,7 @@ namespace imarConverter.Tests
         {
             string report = Write(Kereskedelmi
                 + "2024-03-01;10:05:00;10:06:00;Hűség;Z;;;igen;Győző, Ödön;;2001;;megj;\n"
-                + "2024-03-01;10:00:00;10:01:00;Dal;S;;;;;;;;;\n");
+                + "2024-03-01;10:00:00;10:01:00;Dal;S;;;;;;;;;\n\n");
             StandardReader reader = new StandardReader(report, ReaderBase.__TYPE_RKOZOSSEGI__);
 
             Assert.Equal(Kozossegi
@@ -88,7 +88,7 @@ namespace imarConverter.Tests
             string imar = Write(Kereskedelmi
                 + "2024-03-01;11:00:00;12:00:00;Déli hírek;H;;;;;;;;\n"
                 + "2024-03-01;:00::00::00:;:01::00::00:;SAM zene;Z;;;;;;;;\n"
-                + "2024-03-01;:09::00::00:;:10::00::00:;Reggel;H;;;;;;;;\n");
+                + "2024-03-01;:09::00::00:;:10::00::00:;Reggel;H;;;;;;;;\n\n");
             SAMReader reader = new SAMReader(sam, ReaderBase.__TYPE_RKERESKEDELMI__);
             reader.mergeIMAR(imar, "SAM zene", "10:00:00");
 
