@@ -90,14 +90,14 @@ namespace MainForm
                 switch (FileType)
                 {
                     case 1:
-                        Reader.SAMReader r1 = new Reader.SAMReader(tInput.Text, rKereskedelmi.Checked ? 2 : 1);
+                        Reader.SAMReader r1 = new Reader.SAMReader(tInput.Text, rKereskedelmi.Checked ? Reader.ReaderBase.__TYPE_RKERESKEDELMI__ : Reader.ReaderBase.__TYPE_RKOZOSSEGI__);
                         if (!tIMAR.Text.Equals(""))
                             r1.mergeIMAR(tIMAR.Text, tReplace.Text, tAbsTime.Text);
                         resultRaw = r1.ToString();
                         r1.Dispose();
                         break;
                     case 2:
-                        Reader.JazzlerReader r2 = new Reader.JazzlerReader(tInput.Text, tDate.Text, rKereskedelmi.Checked ? 2 : 1);
+                        Reader.JazzlerReader r2 = new Reader.JazzlerReader(tInput.Text, tDate.Text, rKereskedelmi.Checked ? Reader.ReaderBase.__TYPE_RKERESKEDELMI__ : Reader.ReaderBase.__TYPE_RKOZOSSEGI__);
                         if (!tIMAR.Text.Equals(""))
                             r2.mergeIMAR(tIMAR.Text, tReplace.Text, tAbsTime.Text);
                         if (tDate.Text.Equals("    -  -") && MessageBox.Show("Nincs megadva az adás dátuma. Folytatja?", "Hiányzó adat", MessageBoxButtons.YesNo) == DialogResult.No)
@@ -110,7 +110,7 @@ namespace MainForm
                         r2.Dispose();
                         break;
                     case 3:
-                        Reader.StandardReader r3 = new Reader.StandardReader(tInput.Text, rKereskedelmi.Checked ? 2 : 1);
+                        Reader.StandardReader r3 = new Reader.StandardReader(tInput.Text, rKereskedelmi.Checked ? Reader.ReaderBase.__TYPE_RKERESKEDELMI__ : Reader.ReaderBase.__TYPE_RKOZOSSEGI__);
                         if (!tIMAR.Text.Equals(""))
                             r3.mergeIMAR(tIMAR.Text, tReplace.Text, tAbsTime.Text);
                         resultRaw = r3.ToString();
