@@ -35,7 +35,7 @@ namespace Reader {
 
         }
 
-        private string getAlbum(string line)
+        private string getLength(string line)
         {
             if (line[line.Length - 1] == ')')
             {
@@ -58,8 +58,8 @@ namespace Reader {
             string time = line.Substring(0, 8);
             string type = line.Substring(9, 4);
             line = line.Substring(14);
-            string album = getAlbum(line);
-            line = line.Substring(0, line.Length - album.Length).TrimEnd();
+            string length = getLength(line);
+            line = line.Substring(0, line.Length - length.Length).TrimEnd();
             string artist = ""; 
             string title = "";
             if (type.Equals("AUFI"))
